@@ -1,0 +1,7 @@
+namespace TELVEVAN.Models
+{
+    public class AppConfig
+    {
+        public string Language { get; set; } = "zh-CN";
+    }
+}
