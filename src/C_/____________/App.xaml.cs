@@ -1,7 +1,6 @@
 using TELVEVAN.Models;
 using TELVEVAN.Service;
 using TELVEVAN.ViewModels;
-using System;
 using System.Windows;
 
 namespace TELVEVAN
@@ -44,7 +43,7 @@ namespace TELVEVAN
         protected override void OnExit(ExitEventArgs e)
         {
             LocalizationViewModel.Instance.LanguageChanged -= OnLanguageChanged;
-            (ServiceContainer.SerialService as IDisposable)?.Dispose();
+            ServiceContainer.SerialService?.Dispose();
             base.OnExit(e);
         }
 
