@@ -1,5 +1,4 @@
 using System;
-using System.Text.Json;
 
 namespace Power_Quality_Analyser
 {
@@ -23,7 +22,7 @@ namespace Power_Quality_Analyser
             }
             if (length % 4 != 0)
             {
-                throw new ArgumentException($"Byte array length must be a multiple of 4.");
+                throw new ArgumentException("Byte array length must be a multiple of 4.");
             }
             if (length == 0)
             {

@@ -1,5 +1,4 @@
 using TELVEVAN.Models;
-using System;
 
 namespace QUAVOTEC.Models
 {
